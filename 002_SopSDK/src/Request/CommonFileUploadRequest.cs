@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SopSDK.Utils;
 using SopSDK.Response;
-using SopSDK.Domain;
 using SopSDK.BizContent;
 namespace SopSDK.Request
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using SopSDK.Utils;
 using SopSDK.Response;
-using SopSDK.Domain;
 using SopSDK.BizContent;
 namespace SopSDK.Request
 {

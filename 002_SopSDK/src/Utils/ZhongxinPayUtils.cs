@@ -9,7 +9,7 @@ namespace SopSDK.Utils
     /// </summary>
     public  class ZhongxinPayUtils
     {
-        private static string base_url = "https://paycenter.example/zhongxin/";
+        private static string base_url = System.Configuration.ConfigurationManager.AppSettings["ZhongxinPayUrl"] ?? "https://paycenter.example/zhongxin/";
         /// <summary>
         /// A single WebUtils instance serves every call, because this field is static.
         /// </summary>
