@@ -1,4 +1,3 @@
-using Aliyun.OSS;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using SopSDK;
@@ -70,12 +69,16 @@ namespace CloudDisk
         int g1width;
         int g2width;
         int g1left;
+        int formWidth;
         private void FrmMain_Shown(object sender, EventArgs e)
         {
+            //Mono在每次Show()时都会触发Shown，这里只处理第一次
+            this.Shown -= FrmMain_Shown;
             this.Hide();
             g1width = g1.Width;
             g2width = g2.Width;
             g1left = g1.Left;
+            formWidth = this.Width;
 
             bool showfilter = true;
             FrmLogin frmLogin = new FrmLogin();
@@ -130,7 +133,9 @@ namespace CloudDisk
 
         private void FrmMain_Resize(object sender, EventArgs e)
         {
-            int flx = this.Width - 1000 + 30;
+            //窗体显示前（字体自动缩放时）尚未记录初始宽度，不调整
+            if (formWidth == 0) return;
+            int flx = this.Width - formWidth;
             g1.Width = g1width + flx / 6;
             g2.Width = g2width + (flx - flx / 6);
             g1.Left = g1left;

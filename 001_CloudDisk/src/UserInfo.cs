@@ -2,6 +2,7 @@ using Newtonsoft.Json.Linq;
 using SopSDK.Utils;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 
 namespace CloudDisk
@@ -35,7 +36,7 @@ namespace CloudDisk
             WebUtils webUtils = new WebUtils();
             try
             {
-                urlHost = Json.ToJObject(webUtils.DoGet("http://center.cloudhub.example/CosCenter.aspx?method=getCosByCosNum&cosNum=" + CosNum, null, "utf-8")).GetValue("F_CosUrl").ToString();
+                urlHost = Json.ToJObject(webUtils.DoGet((ConfigurationManager.AppSettings["CosCenterUrl"] ?? "http://center.cloudhub.example/CosCenter.aspx") + "?method=getCosByCosNum&cosNum=" + CosNum, null, "utf-8")).GetValue("F_CosUrl").ToString();
                 if (urlHost.Contains("shared.cloudhub.example"))
                 {
                     urlHost = urlHost + "COS" + CosNum + "/";
