@@ -231,7 +231,7 @@ namespace CloudDisk
             {
                 string filePath = file.ToString();
                 btnUploadFiles.Enabled = false;
-                btnAddFile.Text = "上传中(" + i + "/" + fileDialog.FileNames.Length + ")";
+                btnAddFile.Text = "上传中(" + i + "/" + itemLt.Count + ")";
                 dataGridView1.Rows.Add();
                 DataGridViewRow row = dataGridView1.Rows[dataGridView1.Rows.Count - 1];
                 row.Cells["flieName"].Value = filePath;
