@@ -150,9 +150,9 @@ namespace Stubs
             {
                 case "/common/file/upload":
                 case "/common/image/upload":
-                    string key = method == "/common/file/upload" ? "upload_file" : "upload_image";
-                    if (!files.ContainsKey(key)) return Error("缺少文件参数" + key);
-                    return Ok(new JObject { { method == "/common/file/upload" ? "file_url" : "image_url", Save(appNo, (string)biz["folder_name"], files[key]) } });
+                    string kind = method == "/common/file/upload" ? "file" : "image";
+                    if (!files.ContainsKey("upload_" + kind)) return Error("缺少文件参数upload_" + kind);
+                    return Ok(new JObject { { kind + "_url", Save(appNo, (string)biz["folder_name"], files["upload_" + kind]) } });
                 case "/message/content/create":
                     id = "C" + nextId++;
                     app.Contents[id] = biz;

@@ -15,7 +15,7 @@ namespace SopSDK.Utils
         {
             if (parameters != null && parameters.Count > 0)
             {
-                url += (url.Contains("?") ? "&" : "?") + BuildQuery(parameters, charset);
+                url += (url.Contains("?") ? "&" : "?") + BuildQuery(parameters);
             }
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
             req.Method = "GET";
@@ -27,7 +27,7 @@ namespace SopSDK.Utils
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
             req.Method = "POST";
             req.ContentType = "application/x-www-form-urlencoded;charset=" + charset;
-            byte[] body = Encoding.GetEncoding(charset).GetBytes(BuildQuery(parameters, charset));
+            byte[] body = Encoding.GetEncoding(charset).GetBytes(BuildQuery(parameters));
             using (Stream stream = req.GetRequestStream())
             {
                 stream.Write(body, 0, body.Length);
@@ -76,7 +76,7 @@ namespace SopSDK.Utils
             stream.Write(bytes, 0, bytes.Length);
         }
 
-        private static string BuildQuery(IDictionary<string, string> parameters, string charset)
+        private static string BuildQuery(IDictionary<string, string> parameters)
         {
             StringBuilder query = new StringBuilder();
             foreach (KeyValuePair<string, string> p in parameters)
