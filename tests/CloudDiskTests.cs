@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Reflection;
 using System.Windows.Forms;
 using CloudDisk;
@@ -34,6 +36,36 @@ namespace Tests
             Assert.Equal("机构编号（cos编号）错误。", Login("99", "zhangwei", "zw2026", out ok));
             Assert.Equal("机构编号（cos编号）错误。", Login("", "zhangwei", "zw2026", out ok));
             Assert.False(ok);
+        }
+
+        [Fact]
+        public void CancelledLoginEndsTheProgramEvenWhenQuitIsDeclined()
+        {
+            bool endedByCancel = false;
+            Thread ui = new Thread(() =>
+            {
+                int ticks = 0;
+                FrmMain main = new FrmMain();
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    ticks++;
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f is FrmLogin) f.DialogResult = DialogResult.Cancel;
+                        else if (!(f is FrmMain)) f.DialogResult = ticks < 50 ? DialogResult.No : DialogResult.Yes;
+                    }
+                    if (ticks == 50) main.BeginInvoke(new Action(Application.Exit));
+                };
+                timer.Start();
+                Application.Run(main);
+                timer.Dispose();
+                endedByCancel = ticks < 50;
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(60000));
+            Assert.True(endedByCancel);
         }
 
         [Fact]

@@ -114,6 +114,7 @@ namespace CloudDisk
             }
             else
             {
+                this.FormClosing -= FrmMain_FormClosing;
                 Application.Exit();
             }
         }
@@ -338,7 +339,7 @@ namespace CloudDisk
 
             if (sfd.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(sfd.FileName))
             {
-                using (FileStream fs = new FileStream(sfd.FileName, FileMode.OpenOrCreate, FileAccess.Write))
+                using (FileStream fs = new FileStream(sfd.FileName, FileMode.Create, FileAccess.Write))
 
                 using (StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.UTF8))
 
@@ -518,11 +519,14 @@ namespace CloudDisk
 
             //转换为位图
             int vSize = Convert.ToInt32(size);
-            Bitmap vImage = new Bitmap(qrCode.GetGraphic(20), new System.Drawing.Size(vSize, vSize));
+            Bitmap vGraphic = qrCode.GetGraphic(20);
+            Bitmap vImage = new Bitmap(vGraphic, new System.Drawing.Size(vSize, vSize));
+            vGraphic.Dispose(); qrCode.Dispose(); qrCodeData.Dispose(); qrGenerator.Dispose();
             toolStripStatusLabel1.Text = "正在保存二维码...";
             this.Refresh();
                 //保存为PNG文件
                 vImage.Save(vExportPath, System.Drawing.Imaging.ImageFormat.Png);
+                vImage.Dispose();
                 SaveFileDialog saveFileDialog1 = new SaveFileDialog();
                 saveFileDialog1.Filter = "PNG 图片|*.png";
                 saveFileDialog1.FileName = "qrcode" + size + ".png";

@@ -101,7 +101,7 @@ namespace CloudDisk
             {
                 WebRequest webRequest = WebRequest.Create(url);
                 webRequest.Method = "HEAD";
-                HttpWebResponse httpResponse = (HttpWebResponse)webRequest.GetResponse();
+                using (HttpWebResponse httpResponse = (HttpWebResponse)webRequest.GetResponse())
                 if (httpResponse.StatusCode == HttpStatusCode.OK)
 
                 {
@@ -120,6 +120,7 @@ namespace CloudDisk
 
             {
 
+                (ex as WebException)?.Response?.Close();
                 return false;
 
             }

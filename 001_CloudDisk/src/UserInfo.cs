@@ -36,7 +36,7 @@ namespace CloudDisk
             WebUtils webUtils = new WebUtils();
             try
             {
-                urlHost = Json.ToJObject(webUtils.DoGet((ConfigurationManager.AppSettings["CosCenterUrl"] ?? "http://center.cloudhub.example/CosCenter.aspx") + "?method=getCosByCosNum&cosNum=" + CosNum, null, "utf-8")).GetValue("F_CosUrl").ToString();
+                urlHost = Json.ToJObject(webUtils.DoGet((ConfigurationManager.AppSettings["CosCenterUrl"] ?? "https://center.cloudhub.example/CosCenter.aspx") + "?method=getCosByCosNum&cosNum=" + CosNum, null, "utf-8")).GetValue("F_CosUrl").ToString();
                 if (urlHost.Contains("shared.cloudhub.example"))
                 {
                     urlHost = urlHost + "COS" + CosNum + "/";
@@ -51,6 +51,11 @@ namespace CloudDisk
                 {
                     msg = response.GetValue("msg").ToString();
                 }
+            }
+            catch (System.Net.WebException ex)
+            {
+                msg = ex.Message;
+                return false;
             }
             catch (Exception)
             {

@@ -58,8 +58,8 @@ namespace SopSDK.Request
                 bizContent.Add("link_url", link_url);
                 
                 // If SendTime is never set it is DateTime.MinValue, which goes out as "0001-01-01
-                // 00:00:00". The ':' is replaced by the current culture's time separator.
-                bizContent.Add("send_time", SendTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                // 00:00:00". It is written in the invariant culture.
+                bizContent.Add("send_time", SendTime.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                 
                 this.BizContent = Json.ToJson(bizContent);
             }

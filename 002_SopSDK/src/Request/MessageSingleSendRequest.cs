@@ -89,7 +89,7 @@ namespace SopSDK.Request
                 bizContent.Add("remarkValue", RemarkValue);
                 
                 // If SendTime is never set, it goes out as "0001-01-01 00:00:00".
-                bizContent.Add("send_time", SendTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                bizContent.Add("send_time", SendTime.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                 
                 bizContent.Add("to_user_id", ToUserID);
                 

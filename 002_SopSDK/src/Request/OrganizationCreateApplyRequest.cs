@@ -219,9 +219,8 @@ namespace SopSDK.Request
                 bizContent.Add("scope_text", scope_text);
                 
                 // limit_date is always sent, even when long_term_flag is true. If it is never set,
-                // it goes out as "0001-01-01 00:00:00", and the ':' follows the current culture's
-                // time separator.
-                bizContent.Add("limit_date", limit_date.ToString("yyyy-MM-dd HH:mm:ss"));
+                // it goes out as "0001-01-01 00:00:00". It is written in the invariant culture.
+                bizContent.Add("limit_date", limit_date.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                 
                 // The flag is sent as "1" for true and "0" for false.
                 bizContent.Add("long_term_flag", long_term_flag?"1":"0");
