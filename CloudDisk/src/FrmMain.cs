@@ -13,7 +13,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Threading;
 using QRCoder;
-using System.Diagnostics;
 
 namespace CloudDisk
 {
@@ -35,16 +34,15 @@ namespace CloudDisk
 
         public bool fileSizeGt(string sFullName, long maxsize, out string fileSize)
         {
-            long FileSize = 0;
+            long length = 0;
             if (File.Exists(sFullName))
             {
-                FileSize = new FileInfo(sFullName).Length;
+                length = new FileInfo(sFullName).Length;
             }
 
             fileSize = "";
 
-            double tmpSize = 0;
-            tmpSize = FileSize;
+            double tmpSize = length;
             if (tmpSize < 1024)
             {
                 fileSize = tmpSize.ToString("F0") + "B";
@@ -80,7 +78,6 @@ namespace CloudDisk
             g1left = g1.Left;
             formWidth = this.Width;
 
-            bool showfilter = true;
             FrmLogin frmLogin = new FrmLogin();
             if (frmLogin.ShowDialog() == DialogResult.OK)
             {
@@ -95,7 +92,6 @@ namespace CloudDisk
                     lbTip.Visible = false;
 
                     if (UserInfo.getInstance().Account == "testuser") {
-                        showfilter = false;
                         fileDialog.Filter = "所有文件|*.*";
                     }
                     pictureBox1.Visible = false;
@@ -106,11 +102,7 @@ namespace CloudDisk
                 toolStripStatusLabel2.Text = "登录人：" + UserInfo.getInstance().UserName;
 
                 string[] vs = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString().Split('.');
-                string vd1 = vs[0];
-                string vd2 = vs[1];
-                string vd3 = vs[2];
-                string pName = Process.GetCurrentProcess().MainModule.FileName;
-                this.Text += " " + vd1 + "." + vd2 + "." + vd3;
+                this.Text += " " + vs[0] + "." + vs[1] + "." + vs[2];
             }
             else
             {
@@ -147,10 +139,9 @@ namespace CloudDisk
         {
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
-                string[] f = fileDialog.FileNames;
-                foreach (string fi in f)
+                foreach (string fileName in fileDialog.FileNames)
                 {
-                    listBox1.Items.Add(fi);
+                    listBox1.Items.Add(fileName);
                 }
                 fileListChanged();
             }
@@ -200,7 +191,7 @@ namespace CloudDisk
             }
         }
 
-        private void uploadAccount()
+        private void uploadFiles()
         {
             SopClient client = new SopClient();
             CommonFileUploadRequest req = new CommonFileUploadRequest
@@ -223,9 +214,9 @@ namespace CloudDisk
             btnAddFile.Enabled = false;
             btnAddFile.Text = "等待上传...";
             List<object> itemLt = new List<object>();
-            foreach (object str in this.listBox1.Items)
+            foreach (object item in this.listBox1.Items)
             {
-                itemLt.Add(str.ToString());
+                itemLt.Add(item.ToString());
             }
 
             foreach (object file in itemLt)
@@ -240,7 +231,7 @@ namespace CloudDisk
                 listBox1.Items.Remove(file);
                 toolStripStatusLabel1.Text = "待上传" + listBox1.Items.Count + "个文件";
                 this.Refresh();
-                DateTime t1 = DateTime.Now;
+                DateTime startTime = DateTime.Now;
 
                 Application.DoEvents();
                 Thread.Sleep(200);
@@ -300,18 +291,18 @@ namespace CloudDisk
 
 
                 i++;
-                TimeSpan ts1 = DateTime.Now - t1;
+                TimeSpan elapsed = DateTime.Now - startTime;
                 string splitTime = "";
-                if (ts1.Hours > 0) {
-                    splitTime += ts1.Hours + "小时";
+                if (elapsed.Hours > 0) {
+                    splitTime += elapsed.Hours + "小时";
                 }
-                if (ts1.Minutes > 0)
+                if (elapsed.Minutes > 0)
                 {
-                    splitTime += ts1.Minutes + "分钟";
+                    splitTime += elapsed.Minutes + "分钟";
                 }
-                splitTime += ts1.Seconds + ".";
-                if (ts1.Milliseconds > 0) {
-                    splitTime += (ts1.Milliseconds / 10).ToString("D2");
+                splitTime += elapsed.Seconds + ".";
+                if (elapsed.Milliseconds > 0) {
+                    splitTime += (elapsed.Milliseconds / 10).ToString("D2");
                 }
                 splitTime += "秒";
                 row.Cells["clTime"].Value = splitTime;
@@ -329,7 +320,7 @@ namespace CloudDisk
         private void btnUploadFiles_Click(object sender, EventArgs e)
         {
             targetFolder = tbTarget.Text;
-            this.uploadAccount();
+            this.uploadFiles();
 
             tbTarget.Enabled = true;
         }
@@ -389,17 +380,17 @@ namespace CloudDisk
                 {
                     if (dataGridView1.SelectedRows.Count > 0)
                     {
-                        List<int> imt = new List<int>();
+                        List<int> rowIndexes = new List<int>();
                         for (int i = 0; i < dataGridView1.SelectedRows.Count; i++)
                         {
-                            imt.Add(dataGridView1.SelectedRows[i].Index);
+                            rowIndexes.Add(dataGridView1.SelectedRows[i].Index);
                         }
                         //行号排序，从小到大
-                        imt.Sort();
+                        rowIndexes.Sort();
                         //从索引最大值开始向上删除，防止下标出现问题
-                        for (int k = imt.Count - 1; k >= 0; k--)
+                        for (int k = rowIndexes.Count - 1; k >= 0; k--)
                         {
-                            dataGridView1.Rows.RemoveAt(imt[k]);
+                            dataGridView1.Rows.RemoveAt(rowIndexes[k]);
 
                         }
 
@@ -446,11 +437,11 @@ namespace CloudDisk
                     ToolStripMenuItem vTempMenu3 = new ToolStripMenuItem("生成并下载200*200二维码");
                     ToolStripMenuItem vTempMenu4 = new ToolStripMenuItem("生成并下载300*300二维码");
                     ToolStripMenuItem vTempMenu5 = new ToolStripMenuItem("生成并下载400*400二维码");
-                    vTempMenu1.Click += new EventHandler(menuItem1_Click);
-                    vTempMenu2.Click += new EventHandler(menuItem2_Click);
-                    vTempMenu3.Click += new EventHandler(menuItem2_Click);
-                    vTempMenu4.Click += new EventHandler(menuItem2_Click);
-                    vTempMenu5.Click += new EventHandler(menuItem2_Click);
+                    vTempMenu1.Click += new EventHandler(copyUrlMenuItem_Click);
+                    vTempMenu2.Click += new EventHandler(qrCodeMenuItem_Click);
+                    vTempMenu3.Click += new EventHandler(qrCodeMenuItem_Click);
+                    vTempMenu4.Click += new EventHandler(qrCodeMenuItem_Click);
+                    vTempMenu5.Click += new EventHandler(qrCodeMenuItem_Click);
                     vTempContextMenuStrip.Items.Add(vTempMenu1);
                     vTempContextMenuStrip.Items.Add(new ToolStripSeparator());
                     vTempContextMenuStrip.Items.Add(vTempMenu2);
@@ -466,16 +457,16 @@ namespace CloudDisk
             }
         }
 
-        private void menuItem1_Click(object sender, EventArgs e)
+        private void copyUrlMenuItem_Click(object sender, EventArgs e)
         {
             if (dataGridView1.SelectedRows.Count > 0)
             {
-                System.Windows.Forms.Clipboard.SetText(dataGridView1.SelectedRows[0].Cells[3].Value.ToString());
+                System.Windows.Forms.Clipboard.SetText(dataGridView1.SelectedRows[0].Cells["s3FileName"].Value.ToString());
                 MessageBox.Show("已将URL成功复制到剪切板！", "提示");
             }
         }
 
-        private void menuItem2_Click(object sender, EventArgs e)
+        private void qrCodeMenuItem_Click(object sender, EventArgs e)
         {
             string size = sender.ToString();
             if (size.IndexOf("150") != -1)
@@ -498,14 +489,14 @@ namespace CloudDisk
             {
                 size = "500";
             }
-            string fornm = toolStripStatusLabel1.Text;
+            string statusText = toolStripStatusLabel1.Text;
             try
             { 
             string contentToEncode = "";
             string vExportPath = "qrcode" + size + ".png";
             if (dataGridView1.SelectedRows.Count > 0)
             {
-                contentToEncode = dataGridView1.SelectedRows[0].Cells[3].Value.ToString();
+                contentToEncode = dataGridView1.SelectedRows[0].Cells["s3FileName"].Value.ToString();
             }
             else {
                 MessageBox.Show("未找到有效URL！", "提示");
@@ -538,13 +529,13 @@ namespace CloudDisk
                     File.Move(vExportPath, saveFileDialog1.FileName);
                     MessageBox.Show("二维码下载成功！");
                 }
-                toolStripStatusLabel1.Text = fornm;
+                toolStripStatusLabel1.Text = statusText;
                 this.Refresh();
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                toolStripStatusLabel1.Text = fornm;
+                toolStripStatusLabel1.Text = statusText;
                 this.Refresh();
             }
         }
