@@ -253,7 +253,7 @@ namespace CloudDisk
             this.ckLog.Text = "写入日志";
             this.ckLog.UseVisualStyleBackColor = true;
             this.ckLog.Visible = false;
-            this.ckLog.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.ckLog.CheckedChanged += new System.EventHandler(this.ckLog_CheckedChanged);
             // 
             // lbTip
             // 

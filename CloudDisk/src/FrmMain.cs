@@ -400,7 +400,7 @@ namespace CloudDisk
         }
 
         private bool writeLog = false;
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void ckLog_CheckedChanged(object sender, EventArgs e)
         {
             if (((CheckBox)sender).Checked)
             {//create csv file
